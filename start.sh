@@ -1,9 +1,16 @@
 #!/usr/bin/env bash
 # Builds ModHelper and starts it the way a user runs it: from its working folder run/,
 # which holds the install layout (the folders mods and modules). Needs a display.
+# The mod service is the stand-in stubs/ModServer on 127.0.0.1, stopped when the program ends.
 set -e
 cd "$(dirname "$0")"
 dotnet build src/ModHelper.csproj -c Release -nologo -v q
+dotnet build stubs/ModServer/ModServer.csproj -c Release -nologo -v q
 mkdir -p run/mods run/modules
+port=${MODSERVER_PORT:-8123}
+mono stubs/ModServer/bin/Release/net48/ModServer.exe "$port" &
+server=$!
+trap 'kill $server' EXIT
+sleep 1
 cd run
-MONO_IOMAP=all mono ../src/bin/Release/net48/ModHelper.exe
+MODHELPER_BASEURL=http://127.0.0.1:$port MONO_IOMAP=all mono ../src/bin/Release/net48/ModHelper.exe

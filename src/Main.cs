@@ -158,7 +158,7 @@ namespace ModHelper_2._0
             var request = new HttpRequestMessage
             {
                 Method = HttpMethod.Get,
-                RequestUri = new Uri("https://elsara.example/api/helper/test.api.helper.php" + phase1Arg)
+                RequestUri = new Uri(ProgSettings.baseURL + "/api/helper/test.api.helper.php" + phase1Arg)
             };
 
             var test = client.SendAsync(request).GetAwaiter().GetResult();
@@ -336,7 +336,7 @@ namespace ModHelper_2._0
             var request = new HttpRequestMessage
             {
                 Method = HttpMethod.Get,
-                RequestUri = new Uri("https://elsara.example/api/helper/test.api.helper.php" + phase2Arg)
+                RequestUri = new Uri(ProgSettings.baseURL + "/api/helper/test.api.helper.php" + phase2Arg)
             };
 
             var test = client.SendAsync(request).GetAwaiter().GetResult();
@@ -506,7 +506,7 @@ namespace ModHelper_2._0
             var request = new HttpRequestMessage
             {
                 Method = HttpMethod.Get,
-                RequestUri = new Uri("https://elsara.example/api/helper/test.api.helper.php" + phase3Arg)
+                RequestUri = new Uri(ProgSettings.baseURL + "/api/helper/test.api.helper.php" + phase3Arg)
             };
 
             var test = client.SendAsync(request).GetAwaiter().GetResult();
@@ -629,7 +629,7 @@ namespace ModHelper_2._0
             var request = new HttpRequestMessage
             {
                 Method = HttpMethod.Get,
-                RequestUri = new Uri("https://elsara.example/api/helper/test.api.helper.php" + phase3Arg)
+                RequestUri = new Uri(ProgSettings.baseURL + "/api/helper/test.api.helper.php" + phase3Arg)
             };
 
             var test = client.SendAsync(request).GetAwaiter().GetResult();

@@ -78,7 +78,7 @@ namespace ModHelper_2._0
 			var request = new HttpRequestMessage
 			{
 				Method = HttpMethod.Get,
-				RequestUri = new Uri(@"https://elsara.de/api/helper/test.api.helper.php?phase=version&id=" + id),
+				RequestUri = new Uri(ProgSettings.baseURL + "/api/helper/test.api.helper.php?phase=version&id=" + id),
 
 			};
 			var response = http.SendAsync(request).GetAwaiter().GetResult();

@@ -5,7 +5,7 @@ namespace ModHelper_2._0
 {
 	internal abstract class ProgSettings
 	{
-		public static string baseURL = @"https://www.elsara.de";
+		public static string baseURL = Environment.GetEnvironmentVariable("MODHELPER_BASEURL") ?? @"https://www.elsara.de";
 	}
 
 	static class Program

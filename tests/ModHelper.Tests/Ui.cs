@@ -63,7 +63,7 @@ namespace ModHelper_2._0.Tests
 			if (type == "MessageBoxForm") messages.Add((string)Field(form, "msgbox_text"));
 			if (steps.Count == 0 || steps.Peek().Key != type)
 			{
-				failure = failure ?? new Exception("unexpected window " + type + " " + form.Text + " " + string.Join(" | ", messages));
+				failure = failure ?? new Exception("unexpected window " + type + " " + form.Text + " " + string.Join(" | ", messages) + " next: " + (steps.Count > 0 ? steps.Peek().Key : "none"));
 				form.DialogResult = DialogResult.Cancel;
 				form.Close();
 				return;
