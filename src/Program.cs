@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ModHelper_2._0
@@ -19,6 +20,13 @@ namespace ModHelper_2._0
 			// Must run before any window is created, or SetCompatibleTextRenderingDefault throws.
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			// Mono enables the windows a dialog disabled only when the dialog closes, not when it hides
+			// itself (the input dialogs do): enable them again once no dialog is shown.
+			Application.Idle += (sender, e) =>
+			{
+				if (!Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible))
+					foreach (Form form in Application.OpenForms) form.Enabled = true;
+			};
 
 			Application.Run(new Main());
 		}

@@ -15,6 +15,7 @@ namespace ModHelper_2._0.Tests
 		{
 			Ui.WorkingFolder();
 			Properties.Settings.Default.disableAutomaticFTDIFix = false;
+			bool enabledAgain = false;
 			var ui = new Ui()
 				.Then("fixFTDI", f =>
 				{
@@ -25,8 +26,18 @@ namespace ModHelper_2._0.Tests
 				.Then("Main", f =>
 				{
 					Assert.Equal(5, f.Controls.OfType<PictureBox>().Count(p => p.Image != null));
-					f.Close();
+					// After a dialog that hides itself the main window must take clicks again.
+					f.BeginInvoke((Action)(() =>
+					{
+						Ui.Call(f, "pictureBox2_Click", null, EventArgs.Empty);
+						EventHandler idle = null;
+						idle = (s, e) => { Application.Idle -= idle; enabledAgain = f.Enabled; f.Close(); };
+						Application.Idle += idle;
+					}));
 				})
+				.Then("Functions", f => Ui.Click(f, "bt_changeID"))
+				.Then("ID_Input", f => Ui.Click(f, "btn_ok"))
+				.Message()
 				.Then("Main", f => f.Close());
 			ui.Run(() =>
 			{
@@ -35,6 +46,7 @@ namespace ModHelper_2._0.Tests
 				Assert.True(Properties.Settings.Default.disableAutomaticFTDIFix);
 				Application.Run(new Main());
 			});
+			Assert.True(enabledAgain);
 		}
 
 		[Fact]

@@ -47,7 +47,8 @@ namespace ModHelper_2._0.Tests
 			});
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.Start();
-			if (!thread.Join(TimeSpan.FromSeconds(120))) throw new TimeoutException("the job did not end");
+			if (!thread.Join(TimeSpan.FromSeconds(120)))
+				throw new TimeoutException("the job did not end, next: " + (steps.Count > 0 ? steps.Peek().Key : "none") + ", " + failure);
 			if (failure != null) throw new Exception("job failed", failure);
 			Assert.True(steps.Count == 0, steps.Count + " windows were expected but not opened, next: " + (steps.Count > 0 ? steps.Peek().Key : ""));
 		}
