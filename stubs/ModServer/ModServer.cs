@@ -29,7 +29,7 @@ public class ModServer
 
 	private readonly HttpListener listener = new HttpListener();
 	private readonly Dictionary<string, Mod> mods = new Dictionary<string, Mod>();
-	private readonly string folder = AppDomain.CurrentDomain.BaseDirectory;
+	private readonly string folder = Path.GetDirectoryName(Path.GetFullPath(typeof(ModServer).Assembly.Location));
 	public readonly string address;
 
 	public ModServer(int port)
