@@ -766,7 +766,7 @@ namespace ModHelper_2._0
             mod_dir = new DirectoryInfo(path);
 
             var response = new chooseModParts();
-            if (mod_dir.GetDirectories().Count() == 0)
+            if (!mod_dir.Exists || mod_dir.GetDirectories().Count() == 0)
             {
                 message = "Mod nicht vorhanden";
                 return;

@@ -174,5 +174,19 @@ namespace ModHelper_2._0.Tests
 			Assert.True(main.IsDisposed);
 			Assert.Equal(new[] { "Wollen Sie das Programm wirklich beenden?", "Wollen Sie das Programm wirklich beenden?" }, ui.messages);
 		}
+
+		[Fact]
+		public void InstallOfAModThatWasNeverDownloadedSaysItIsMissing()
+		{
+			var dir = Ui.WorkingFolder();
+			Directory.CreateDirectory(Path.Combine(dir, "mods", "MOD1001"));
+			Main.id = "MOD9999";
+			var ui = new Ui()
+				.Then("Functions", f => Ui.Click(f, "bt_installMod"))
+				.Message(DialogResult.Yes)
+				.Message();
+			ui.Run(() => Ui.Call(new Main(), "pictureBox2_Click", null, EventArgs.Empty));
+			Assert.Equal(new[] { "Mod MOD9999 installieren", "Mod nicht vorhanden" }, ui.messages);
+		}
 	}
 }
