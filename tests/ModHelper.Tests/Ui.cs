@@ -29,6 +29,12 @@ namespace ModHelper_2._0.Tests
 			return this;
 		}
 
+		/// <summary>The window type the next step waits for.</summary>
+		private string Next
+		{
+			get { return steps.Count > 0 ? steps.Peek().Key : "none"; }
+		}
+
 		public Ui Message(DialogResult result = DialogResult.OK)
 		{
 			return Then("MessageBoxForm", f => f.DialogResult = result);
@@ -48,23 +54,23 @@ namespace ModHelper_2._0.Tests
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.Start();
 			if (!thread.Join(TimeSpan.FromSeconds(120)))
-				throw new TimeoutException("the job did not end, next: " + (steps.Count > 0 ? steps.Peek().Key : "none") + ", " + failure);
+				throw new TimeoutException("the job did not end, next: " + Next + ", " + failure);
 			if (failure != null) throw new Exception("job failed", failure);
-			Assert.True(steps.Count == 0, steps.Count + " windows were expected but not opened, next: " + (steps.Count > 0 ? steps.Peek().Key : ""));
+			Assert.True(steps.Count == 0, steps.Count + " windows were expected but not opened, next: " + Next);
 		}
 
 		private void Poll()
 		{
 			// Dialogs in the order they open; a window the job shows itself only when a step waits for it.
 			var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !seen.Contains(f)
-				&& (f.Modal || (steps.Count > 0 && steps.Peek().Key == f.GetType().Name)));
+				&& (f.Modal || Next == f.GetType().Name));
 			if (form == null) return;
 			seen.Add(form);
 			var type = form.GetType().Name;
 			if (type == "MessageBoxForm") messages.Add((string)Field(form, "msgbox_text"));
-			if (steps.Count == 0 || steps.Peek().Key != type)
+			if (Next != type)
 			{
-				failure = failure ?? new Exception("unexpected window " + type + " " + form.Text + " " + string.Join(" | ", messages) + " next: " + (steps.Count > 0 ? steps.Peek().Key : "none"));
+				failure = failure ?? new Exception("unexpected window " + type + " " + form.Text + " " + string.Join(" | ", messages) + " next: " + Next);
 				form.DialogResult = DialogResult.Cancel;
 				form.Close();
 				return;
