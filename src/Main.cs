@@ -328,7 +328,8 @@ namespace ModHelper_2._0
                 message = "Bitte die Internetverbindung prüfen!";
                 return ";";
             }
-            phase2Arg += "&method=id&id=" + id + "&serial=" + serial + "&login=" + username + "&password=" + password;
+            phase2Arg += "&method=id&id=" + id + "&serial=" + WebUtility.UrlEncode(serial) +
+                         "&login=" + WebUtility.UrlEncode(username) + "&password=" + WebUtility.UrlEncode(password);
             ServicePointManager.Expect100Continue = true;
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
@@ -476,8 +477,8 @@ namespace ModHelper_2._0
             {
                 if (download(id, TAN, username, password, auth) == true)
                 {
-                    downloadConfig(id, TAN, username, password, auth);
-                    if (TranslatedMessageBox.Show("Download erfolgreich! Möchten Sie gleich installieren?",
+                    if (downloadConfig(id, TAN, username, password, auth) &&
+                        TranslatedMessageBox.Show("Download erfolgreich! Möchten Sie gleich installieren?",
                             "Download fertig!", MessageBoxButtons.YesNo).Equals(DialogResult.Yes))
                         installMod(false, id);
                 }
@@ -499,7 +500,7 @@ namespace ModHelper_2._0
             }
             else
             {
-                phase3Arg += "&login=" + username + "&password=" + password;
+                phase3Arg += "&login=" + WebUtility.UrlEncode(username) + "&password=" + WebUtility.UrlEncode(password);
             }
             ServicePointManager.Expect100Continue = true;
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
@@ -622,7 +623,7 @@ namespace ModHelper_2._0
             }
             else
             {
-                phase3Arg += "&login=" + username + "&password=" + password;
+                phase3Arg += "&login=" + WebUtility.UrlEncode(username) + "&password=" + WebUtility.UrlEncode(password);
             }
             ServicePointManager.Expect100Continue = true;
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
@@ -766,7 +767,7 @@ namespace ModHelper_2._0
             mod_dir = new DirectoryInfo(path);
 
             var response = new chooseModParts();
-            if (!mod_dir.Exists || mod_dir.GetDirectories().Count() == 0)
+            if (!mod_dir.Exists || mod_dir.GetDirectories().Count() == 0 || !File.Exists(path + "\\config.dat"))
             {
                 message = "Mod nicht vorhanden";
                 return;
@@ -814,7 +815,7 @@ namespace ModHelper_2._0
 
             foreach (String j in seqmodpart)
             {
-                if (!modpartsorder.Contains(j))
+                if (!modpartsorder.Contains(j, StringComparer.OrdinalIgnoreCase))
                 {
                     finallist.Add(j);
                 };
@@ -862,7 +863,13 @@ namespace ModHelper_2._0
                     success.Close();
                     return;
                 }
-                //else loop
+                //else ask whether to run the parts again
+                if (TranslatedMessageBox.Show("Installation nicht erfolgreich! Erneut versuchen?", "Installation",
+                        MessageBoxButtons.YesNo) != DialogResult.Yes)
+                {
+                    message = "FehlerSupportanrufen";
+                    return;
+                }
             }
         }
 

@@ -81,7 +81,15 @@ namespace ModHelper_2._0
 				RequestUri = new Uri(ProgSettings.baseURL + "/api/helper/test.api.helper.php?phase=version&id=" + id),
 
 			};
-			var response = http.SendAsync(request).GetAwaiter().GetResult();
+			HttpResponseMessage response;
+			try
+			{
+				response = http.SendAsync(request).GetAwaiter().GetResult();
+			}
+			catch (HttpRequestException)
+			{
+				return 0;
+			}
 			if (response.IsSuccessStatusCode)
 			{
 				var searchTask = response.Content.ReadAsStringAsync();

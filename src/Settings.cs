@@ -106,7 +106,8 @@ namespace ModHelper_2._0
 		private void bt_deleteAllMods_Click(object sender, EventArgs e)
 		{
 			DirectoryInfo backupDir = new DirectoryInfo($@"{path}\mods");
-			backupDir.Delete(recursive: true);
+			if (Directory.Exists(backupDir.FullName))
+				backupDir.Delete(recursive: true);
 			if (!backupDir.Exists)
 			{
 				Directory.CreateDirectory($@"{path}\mods");

@@ -143,6 +143,9 @@ namespace ModHelper_2._0.Tests
 				Assert.Equal("Version 2.0", Ui.Control<Label>(settings, "lb_Version").Text);
 				Ui.Click(settings, "bt_changeUCDSPath");
 				Ui.Click(settings, "bt_deleteAllMods");
+				// Without a mods folder the button makes an empty one.
+				Directory.Delete(Path.Combine(dir, "mods"));
+				Ui.Click(settings, "bt_deleteAllMods");
 				Ui.Control<ComboBox>(settings, "cb_Language").SelectedIndex = 0;
 				Ui.Click(settings, "bt_Close");
 				// A restart reads the saved settings back and speaks the new language.
@@ -176,17 +179,39 @@ namespace ModHelper_2._0.Tests
 		}
 
 		[Fact]
-		public void InstallOfAModThatWasNeverDownloadedSaysItIsMissing()
+		public void InstallSaysAModIsMissingWithoutItsFolderOrConfigAndStopsWhenAPartFails()
 		{
 			var dir = Ui.WorkingFolder();
 			Directory.CreateDirectory(Path.Combine(dir, "mods", "MOD1001"));
+			// MOD2002's config download failed: its part is there, its config.dat is not.
+			Directory.CreateDirectory(Path.Combine(dir, "mods", "MOD2002", "IPC", "data"));
+			// MOD3003's part never reports success: a folder stands where its success.rpt would go.
+			var part = Directory.CreateDirectory(Path.Combine(dir, "mods", "MOD3003", "PCM", "success.rpt")).Parent.FullName;
+			Directory.CreateDirectory(Path.Combine(part, "data"));
+			File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Ui).Assembly.Location), "ModPart.exe"), Path.Combine(part, "PCM.exe"));
+			File.WriteAllText(Path.Combine(dir, "mods", "MOD3003", "config.dat"), "id=MOD3003");
 			Main.id = "MOD9999";
 			var ui = new Ui()
 				.Then("Functions", f => Ui.Click(f, "bt_installMod"))
 				.Message(DialogResult.Yes)
+				.Message()
+				.Then("Functions", f => { Main.id = "MOD2002"; Ui.Click(f, "bt_installMod"); })
+				.Message(DialogResult.Yes)
+				.Message()
+				.Then("Functions", f => { Main.id = "MOD3003"; Ui.Click(f, "bt_installMod"); })
+				.Message(DialogResult.Yes)
+				.Then("chooseModParts", f => Ui.Click(f, "btn_ok"))
+				.Then("installNotes", f => Ui.Click(f, "btn_ok"))
+				.Message(DialogResult.No)
 				.Message();
-			ui.Run(() => Ui.Call(new Main(), "pictureBox2_Click", null, EventArgs.Empty));
-			Assert.Equal(new[] { "Mod MOD9999 installieren", "Mod nicht vorhanden" }, ui.messages);
+			ui.Run(() =>
+			{
+				var main = new Main();
+				for (int i = 0; i < 3; i++) Ui.Call(main, "pictureBox2_Click", null, EventArgs.Empty);
+			});
+			Assert.Equal(new[] { "Mod MOD9999 installieren", "Mod nicht vorhanden", "Mod MOD2002 installieren", "Mod nicht vorhanden",
+				"Mod MOD3003 installieren", "Installation nicht erfolgreich! Erneut versuchen?",
+				"Bei der Installation ist ein Fehler aufgetreten! Bitte rufen Sie den Support an." }, ui.messages);
 		}
 	}
 }

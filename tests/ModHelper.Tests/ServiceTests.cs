@@ -83,14 +83,14 @@ namespace ModHelper_2._0.Tests
 		public void TeamDownloadSendsTheSerialFirstThenTheModChosenInChooseModInstalls()
 		{
 			server.MarkPaid("MOD2002");
-			server.AddTeamUser("MOD2002", "team1", "secret");
+			server.AddTeamUser("MOD2002", "team1", "secret#1");
 			Main.id = "MOD2002";
 			var ui = new Ui()
 				.Then("Functions", f => Ui.Click(f, "bt_downloadMod"))
 				.Then("User_Input", f => Login(f, "wrong"))
-				.Then("SerialInput", f => { Ui.Type(f, "tb_serial", "SN-42"); Ui.Click(f, "bt_weiter"); })
+				.Then("SerialInput", f => { Ui.Type(f, "tb_serial", "SN+42"); Ui.Click(f, "bt_weiter"); })
 				.Message()
-				.Then("User_Input", f => Login(f, "secret"))
+				.Then("User_Input", f => Login(f, "secret#1"))
 				.Then("SerialInput", f => Ui.Click(f, "bt_weiter"))
 				.Message(DialogResult.No)
 				.Then("Functions", f => Ui.Click(f, "bt_installMod"))
@@ -115,12 +115,12 @@ namespace ModHelper_2._0.Tests
 			});
 			Assert.Equal(new[] { "Der Login ist falsch oder der Benutzer ist nicht berechtigt!", "Download erfolgreich! Möchten Sie gleich installieren?", "Mod MOD2002 installieren" }, ui.messages);
 			var mod = Path.Combine(dir, "mods", "MOD2002");
-			Assert.Contains("serial=SN-42", File.ReadAllText(Path.Combine(mod, "config.dat")));
+			Assert.Contains("serial=SN+42", File.ReadAllText(Path.Combine(mod, "config.dat")));
 			Assert.True(File.Exists(Path.Combine(mod, "IPC", "success.rpt")));
 		}
 
 		[Fact]
-		public void OverviewShowsPaidModsGreenWithTheirDateAndOthersRed()
+		public void OverviewShowsPaidModsGreenWithTheirDateAndOthersRedAndAllRedWithoutTheService()
 		{
 			server.MarkPaid("MOD1001");
 			Directory.CreateDirectory(Path.Combine(dir, "mods", "MOD1001"));
@@ -133,8 +133,19 @@ namespace ModHelper_2._0.Tests
 				Assert.Equal("ungültig", rows["MOD3003"].Cells[1].Value);
 				Assert.Equal(ColorTranslator.FromHtml("#fc4103"), rows["MOD3003"].DefaultCellStyle.BackColor);
 				Ui.Click(f, "btn_close");
+			}).Then("ModOverview", f =>
+			{
+				var rows = Ui.Control<DataGridView>(f, "dg_overview").Rows.Cast<DataGridViewRow>();
+				Assert.Equal(new[] { "ungültig", "ungültig" }, rows.Select(r => r.Cells[1].Value));
+				Ui.Click(f, "btn_close");
 			});
-			ui.Run(() => Ui.Call(new Main(), "pictureBox5_Click", null, EventArgs.Empty));
+			ui.Run(() =>
+			{
+				var main = new Main();
+				Ui.Call(main, "pictureBox5_Click", null, EventArgs.Empty);
+				server.Stop();
+				Ui.Call(main, "pictureBox5_Click", null, EventArgs.Empty);
+			});
 		}
 
 		[Fact]
