@@ -410,6 +410,7 @@ namespace ModHelper_2._0
                 }
 
             }
+            if (method != "ok" && method != "serial") return;
 
 
             if (auth == "tan")

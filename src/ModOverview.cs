@@ -18,6 +18,7 @@ namespace ModHelper_2._0
 		{
 			InitializeComponent();
 			DirectoryInfo backupDir = new DirectoryInfo($@"{Environment.CurrentDirectory}\mods");
+			if (!backupDir.Exists) backupDir.Create();
 			DirectoryInfo[] subDirs = backupDir.GetDirectories();
 			foreach(DirectoryInfo dir in subDirs)
 			{

@@ -120,7 +120,7 @@ namespace ModHelper_2._0.Tests
 		}
 
 		[Fact]
-		public void OverviewShowsPaidModsGreenWithTheirDateAndOthersRedAndAllRedWithoutTheService()
+		public void OverviewShowsPaidModsGreenWithTheirDateAndOthersRedAllRedWithoutTheServiceAndNoneWithoutAModsFolder()
 		{
 			server.MarkPaid("MOD1001");
 			Directory.CreateDirectory(Path.Combine(dir, "mods", "MOD1001"));
@@ -138,12 +138,18 @@ namespace ModHelper_2._0.Tests
 				var rows = Ui.Control<DataGridView>(f, "dg_overview").Rows.Cast<DataGridViewRow>();
 				Assert.Equal(new[] { "ungültig", "ungültig" }, rows.Select(r => r.Cells[1].Value));
 				Ui.Click(f, "btn_close");
+			}).Then("ModOverview", f =>
+			{
+				Assert.Empty(Ui.Control<DataGridView>(f, "dg_overview").Rows);
+				Ui.Click(f, "btn_close");
 			});
 			ui.Run(() =>
 			{
 				var main = new Main();
 				Ui.Call(main, "pictureBox5_Click", null, EventArgs.Empty);
 				server.Stop();
+				Ui.Call(main, "pictureBox5_Click", null, EventArgs.Empty);
+				Directory.Delete(Path.Combine(dir, "mods"), true);
 				Ui.Call(main, "pictureBox5_Click", null, EventArgs.Empty);
 			});
 		}
