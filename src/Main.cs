@@ -161,10 +161,10 @@ namespace ModHelper_2._0
                 RequestUri = new Uri(ProgSettings.baseURL + "/api/helper/test.api.helper.php" + phase1Arg)
             };
 
-            var test = client.SendAsync(request).GetAwaiter().GetResult();
-            if (test.IsSuccessStatusCode)
+            var response = client.SendAsync(request).GetAwaiter().GetResult();
+            if (response.IsSuccessStatusCode)
             {
-                var readTask = test.Content.ReadAsStringAsync();
+                var readTask = response.Content.ReadAsStringAsync();
                 readTask.Wait();
                 var result = readTask.Result;
                 var collection = JsonConvert.DeserializeObject<Dictionary<string, string>>(result);
@@ -340,10 +340,10 @@ namespace ModHelper_2._0
                 RequestUri = new Uri(ProgSettings.baseURL + "/api/helper/test.api.helper.php" + phase2Arg)
             };
 
-            var test = client.SendAsync(request).GetAwaiter().GetResult();
-            if (test.IsSuccessStatusCode)
+            var response = client.SendAsync(request).GetAwaiter().GetResult();
+            if (response.IsSuccessStatusCode)
             {
-                var readTask = test.Content.ReadAsStringAsync();
+                var readTask = response.Content.ReadAsStringAsync();
                 readTask.Wait();
                 var result = readTask.Result;
                 var collection = JsonConvert.DeserializeObject<Dictionary<string, string>>(result);
@@ -383,7 +383,7 @@ namespace ModHelper_2._0
             string auth = null;
             string method = null;
             string TAN = null;
-            string upload_serial = "";
+            string checkResult = "";
             string serial = "";
             bool first = false;          
 
@@ -402,11 +402,11 @@ namespace ModHelper_2._0
             if (id != null && id.Length > 0)
             {
 
-                upload_serial = checkElsara(id, true);
-                if (upload_serial != "")
+                checkResult = checkElsara(id, true);
+                if (checkResult != "")
                 {
-                    auth = upload_serial.Split(';')[0];
-                    method = upload_serial.Split(';')[1];
+                    auth = checkResult.Split(';')[0];
+                    method = checkResult.Split(';')[1];
                 }
 
             }
@@ -511,10 +511,10 @@ namespace ModHelper_2._0
                 RequestUri = new Uri(ProgSettings.baseURL + "/api/helper/test.api.helper.php" + phase3Arg)
             };
 
-            var test = client.SendAsync(request).GetAwaiter().GetResult();
-            if (test.IsSuccessStatusCode)
+            var response = client.SendAsync(request).GetAwaiter().GetResult();
+            if (response.IsSuccessStatusCode)
             {
-                var readTask = test.Content.ReadAsStringAsync();
+                var readTask = response.Content.ReadAsStringAsync();
                 readTask.Wait();
                 try
                 {
@@ -573,7 +573,7 @@ namespace ModHelper_2._0
                     Directory.Delete(path, true);
                 }
                 Directory.CreateDirectory(path);
-                var outputTask = test.Content.ReadAsByteArrayAsync();
+                var outputTask = response.Content.ReadAsByteArrayAsync();
                 outputTask.Wait();
 
 
@@ -616,28 +616,28 @@ namespace ModHelper_2._0
 
             HttpClient client = new HttpClient();
 
-            var phase3Arg = "?phase=4&method=id";
-            phase3Arg += "&id=" + id;
+            var phase4Arg = "?phase=4&method=id";
+            phase4Arg += "&id=" + id;
             if (auth == "tan")
             {
-                phase3Arg += "&tan=" + tan;
+                phase4Arg += "&tan=" + tan;
             }
             else
             {
-                phase3Arg += "&login=" + WebUtility.UrlEncode(username) + "&password=" + WebUtility.UrlEncode(password);
+                phase4Arg += "&login=" + WebUtility.UrlEncode(username) + "&password=" + WebUtility.UrlEncode(password);
             }
             ServicePointManager.Expect100Continue = true;
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             var request = new HttpRequestMessage
             {
                 Method = HttpMethod.Get,
-                RequestUri = new Uri(ProgSettings.baseURL + "/api/helper/test.api.helper.php" + phase3Arg)
+                RequestUri = new Uri(ProgSettings.baseURL + "/api/helper/test.api.helper.php" + phase4Arg)
             };
 
-            var test = client.SendAsync(request).GetAwaiter().GetResult();
-            if (test.IsSuccessStatusCode)
+            var response = client.SendAsync(request).GetAwaiter().GetResult();
+            if (response.IsSuccessStatusCode)
             {
-                var readTask = test.Content.ReadAsStringAsync();
+                var readTask = response.Content.ReadAsStringAsync();
                 readTask.Wait();
                 try
                 {
@@ -690,9 +690,8 @@ namespace ModHelper_2._0
                 }
                 string path = Environment.CurrentDirectory;
                 path = path + "\\mods\\" + id;
-                var dir = new DirectoryInfo(path);
 
-                var outputTask = test.Content.ReadAsByteArrayAsync();
+                var outputTask = response.Content.ReadAsByteArrayAsync();
                 outputTask.Wait();
 
 
@@ -703,7 +702,6 @@ namespace ModHelper_2._0
                     message = null;
                 }
 
-                var remove = new FileInfo(path + "\\config.dat");
                 return true;
             }
             else
@@ -767,7 +765,7 @@ namespace ModHelper_2._0
             path = configPath + "\\mods" + "\\" + id;
             mod_dir = new DirectoryInfo(path);
 
-            var response = new chooseModParts();
+            var chooseParts = new chooseModParts();
             if (!mod_dir.Exists || mod_dir.GetDirectories().Count() == 0 || !File.Exists(path + "\\config.dat"))
             {
                 message = "Mod nicht vorhanden";
@@ -791,17 +789,17 @@ namespace ModHelper_2._0
                             file.Delete();
                         }
 
-                    response.list_modparts.Items.Add(dir.Name, set_check);
+                    chooseParts.list_modparts.Items.Add(dir.Name, set_check);
                 }
             }
 
-            if (response.ShowDialog() == DialogResult.Cancel)
+            if (chooseParts.ShowDialog() == DialogResult.Cancel)
             {
                 openFunctionsMenu();
                 return;
             }
 
-            var seqmodpart = response.list_modparts.CheckedItems.OfType<String>().ToList();
+            var seqmodpart = chooseParts.list_modparts.CheckedItems.OfType<String>().ToList();
             List<String> finallist = new List<string>();
             List<String> modpartsorder = Properties.Settings.Default.order.Split(';').ToList();
 
@@ -835,21 +833,21 @@ namespace ModHelper_2._0
                 foreach (String i in seqmodpart)
                 {
                     mod_dir = new DirectoryInfo(path + "\\" + i);
-                    var opened = mod_dir.GetFiles("*.exe").First();
+                    var partExe = mod_dir.GetFiles("*.exe").First();
                     File.Copy(path + "\\config.dat", path + "\\" + i + @"\"+"data"+@"\" + "config.dat", true);
-                    var dummy = new Process
+                    var partInstall = new Process
                     {
                         StartInfo =
                         {
-                            FileName = opened.FullName,
+                            FileName = partExe.FullName,
                             Arguments = "/start /autoclose",
                             Verb = "runas"
                         }
                     };
                     var started = DateTime.Now;
-                    dummy.Start();
-                    dummy.WaitForExit();
-                    if ((dummy.ExitTime - started).TotalSeconds <= 3)
+                    partInstall.Start();
+                    partInstall.WaitForExit();
+                    if ((partInstall.ExitTime - started).TotalSeconds <= 3)
                     {
                         message = "FehlerSupportanrufen";
                         return;
