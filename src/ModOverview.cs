@@ -17,9 +17,9 @@ namespace ModHelper_2._0
 		public ModOverview()
 		{
 			InitializeComponent();
-			DirectoryInfo backupDir = new DirectoryInfo($@"{Environment.CurrentDirectory}\mods");
-			if (!backupDir.Exists) backupDir.Create();
-			DirectoryInfo[] subDirs = backupDir.GetDirectories();
+			DirectoryInfo modsDir = new DirectoryInfo($@"{Environment.CurrentDirectory}\mods");
+			if (!modsDir.Exists) modsDir.Create();
+			DirectoryInfo[] subDirs = modsDir.GetDirectories();
 			foreach(DirectoryInfo dir in subDirs)
 			{
 				double unixTimestamp = checkElsara(dir.Name);
@@ -93,10 +93,10 @@ namespace ModHelper_2._0
 			}
 			if (response.IsSuccessStatusCode)
 			{
-				var searchTask = response.Content.ReadAsStringAsync();
-				searchTask.Wait();
+				var readTask = response.Content.ReadAsStringAsync();
+				readTask.Wait();
 				Dictionary<string, string> answer =
-					Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string>>(searchTask.Result);
+					Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string>>(readTask.Result);
 				
 				// The response must contain "status". When it is ok, "valid" must be a numeric
 				// string of Unix seconds.

@@ -105,14 +105,14 @@ namespace ModHelper_2._0
 		/// </summary>
 		private void bt_deleteAllMods_Click(object sender, EventArgs e)
 		{
-			DirectoryInfo backupDir = new DirectoryInfo($@"{path}\mods");
-			if (Directory.Exists(backupDir.FullName))
-				backupDir.Delete(recursive: true);
-			if (!backupDir.Exists)
+			DirectoryInfo modsDir = new DirectoryInfo($@"{path}\mods");
+			if (Directory.Exists(modsDir.FullName))
+				modsDir.Delete(recursive: true);
+			if (!modsDir.Exists)
 			{
 				Directory.CreateDirectory($@"{path}\mods");
 			}
-			foreach (FileInfo file in backupDir.GetFiles())
+			foreach (FileInfo file in modsDir.GetFiles())
 			{
 				file.Delete();
 			}
