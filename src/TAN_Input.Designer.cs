@@ -16,21 +16,21 @@ namespace ModHelper_2._0
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TAN_Input));
-			this.lb_VIN = new System.Windows.Forms.Label();
+			this.lb_TAN = new System.Windows.Forms.Label();
 			this.tb_TAN = new System.Windows.Forms.TextBox();
 			this.btn_ok = new System.Windows.Forms.Button();
 			this.label1 = new System.Windows.Forms.Label();
 			this.richTextBox1 = new System.Windows.Forms.RichTextBox();
 			this.SuspendLayout();
 			// 
-			// lb_VIN
+			// lb_TAN
 			// 
-			this.lb_VIN.AutoSize = true;
-			this.lb_VIN.Location = new System.Drawing.Point(12, 109);
-			this.lb_VIN.Name = "lb_VIN";
-			this.lb_VIN.Size = new System.Drawing.Size(32, 13);
-			this.lb_VIN.TabIndex = 0;
-			this.lb_VIN.Text = "TAN:";
+			this.lb_TAN.AutoSize = true;
+			this.lb_TAN.Location = new System.Drawing.Point(12, 109);
+			this.lb_TAN.Name = "lb_TAN";
+			this.lb_TAN.Size = new System.Drawing.Size(32, 13);
+			this.lb_TAN.TabIndex = 0;
+			this.lb_TAN.Text = "TAN:";
 			// 
 			// tb_TAN
 			// 
@@ -76,7 +76,7 @@ namespace ModHelper_2._0
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.btn_ok);
 			this.Controls.Add(this.tb_TAN);
-			this.Controls.Add(this.lb_VIN);
+			this.Controls.Add(this.lb_TAN);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
@@ -86,7 +86,7 @@ namespace ModHelper_2._0
 			this.PerformLayout();
 		}
 
-		private System.Windows.Forms.Label lb_VIN;
+		private System.Windows.Forms.Label lb_TAN;
 		private System.Windows.Forms.TextBox tb_TAN;
 		private System.Windows.Forms.Button btn_ok;
 		private System.Windows.Forms.Label label1;
